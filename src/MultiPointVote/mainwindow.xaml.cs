@@ -264,6 +264,14 @@ namespace MultiPointVote
             }
         }
 
+        protected override void OnClosed(EventArgs e)
+        {
+            // However the window closes, also by the shutdown when no mouse is found, the writer
+            // is closed so the title and result lines reach the CSV.
+            file.Close();
+            base.OnClosed(e);
+        }
+
         /// <summary>
         /// Index 0, the teacher mouse, is never touched. The first argument is written to
         /// DisableMouse, so passing true disables. devices is an exclusive upper index and must not
