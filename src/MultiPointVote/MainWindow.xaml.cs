@@ -231,7 +231,7 @@ namespace MultiPointVote
             }
         }
 
-        public void KeyDownEvent(object sender, KeyEventArgs e)
+        public void windowKeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Escape) // Exits application when Escape key is pressed
             {
