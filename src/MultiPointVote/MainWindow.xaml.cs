@@ -277,12 +277,12 @@ namespace MultiPointVote
         /// DisableMouse, so passing true disables. devices is an exclusive upper index and must not
         /// exceed MouseDeviceList.Count.
         /// </summary>
-        public void mouseState(bool enabled, bool visible, int devices)
+        public void mouseState(bool disabled, bool visible, int devices)
         {
             for (int i = 1; i < devices; i++)
             {
                 MultipointSdk.Instance.MouseDeviceList[i].DeviceVisual.Visible = visible;
-                MultipointSdk.Instance.MouseDeviceList[i].DeviceVisual.DisableMouse = enabled;
+                MultipointSdk.Instance.MouseDeviceList[i].DeviceVisual.DisableMouse = disabled;
                 MultipointSdk.Instance.MouseDeviceList[i].DeviceVisual.SetPosition(i * 10, 0);
 
             }
