@@ -192,7 +192,7 @@ namespace MultiPointVote
 
             if (electionHasStarted && arg.DeviceInfo.Id != 0) // teacher cursor cannot vote
             {
-                int choice = int.Parse((sent.Tag.ToString()));
+                int choice = int.Parse(sent.Tag.ToString());
                 election.Candidate.ElementAt(choice).Votes += 1;
                 arg.DeviceInfo.DeviceVisual.Visible = false; // disables the mouse on Contact Board screen
                 arg.DeviceInfo.DeviceVisual.DisableMouse = true;
